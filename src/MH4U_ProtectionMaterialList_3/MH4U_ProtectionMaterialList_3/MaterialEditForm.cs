@@ -879,7 +879,7 @@ namespace MHF_protmat
             else
             {
                 sld.key = key;
-                sld.path = parent.saveListPath + "\\" + key + "_" + comboBoxSaveList.Text + ".txt";
+                sld.path = parent.saveListPath + "/" + key + "_" + comboBoxSaveList.Text + ".txt";
 
                 if (isDerivation)
                 {

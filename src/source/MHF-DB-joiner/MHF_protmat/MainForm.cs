@@ -219,7 +219,7 @@ namespace MHF_protmat
 		private Button buttonTotalOnly;
 		private ToolStripMenuItem ToolStripMenuItemFileOpen;
 		public List<saveListData> saveListDataList = new List<saveListData>();
-		public string saveListPath = "user\\savelist";
+		public string saveListPath = "user/savelist";
 		private ToolStripMenuItem ToolStripMenuItemFileSaveListEdit;
 		private ToolStripSeparator toolStripSeparator1;
 		SortedDictionary<string, string[]> dataGridViewMaterialSortedList;
@@ -1869,16 +1869,16 @@ namespace MHF_protmat
 
 		private void loadMasterData()
 		{
-			readCSV("csv\\head.csv", ref headList);
-			readCSV("csv\\headsp.csv", ref headList);
-			readCSV("csv\\body.csv", ref bodyList);
-			readCSV("csv\\bodysp.csv", ref bodyList);
-			readCSV("csv\\arm.csv", ref armsList);
-			readCSV("csv\\armsp.csv", ref armsList);
-			readCSV("csv\\wst.csv", ref waistList);
-			readCSV("csv\\wstsp.csv", ref waistList);
-			readCSV("csv\\leg.csv", ref legsList);
-			readCSV("csv\\legsp.csv", ref legsList);
+			readCSV("csv/head.csv", ref headList);
+			readCSV("csv/headsp.csv", ref headList);
+			readCSV("csv/body.csv", ref bodyList);
+			readCSV("csv/bodysp.csv", ref bodyList);
+			readCSV("csv/arm.csv", ref armsList);
+			readCSV("csv/armsp.csv", ref armsList);
+			readCSV("csv/wst.csv", ref waistList);
+			readCSV("csv/wstsp.csv", ref waistList);
+			readCSV("csv/leg.csv", ref legsList);
+			readCSV("csv/legsp.csv", ref legsList);
 			readItemCSV();
 		}
 		private void readCSV(string csvPath, ref Dictionary<string, protectionData> list)
@@ -1906,7 +1906,7 @@ namespace MHF_protmat
 		private void readItemCSV()
 		{
 			string line = "";
-			string csvPath = "csv\\itemlist.csv";
+			string csvPath = "csv/itemlist.csv";
 			int itembox = 1;
 			if (System.IO.File.Exists(csvPath))
 			{
@@ -3073,7 +3073,7 @@ namespace MHF_protmat
 		{
 			// 保存リストインデックスファイル書き出し
 			bool retBool = true;
-			string saveListIndexFilePath = saveListPath + "\\index.txt";
+			string saveListIndexFilePath = saveListPath + "/index.txt";
 			StreamWriter file = null;
 			try
 			{
@@ -3131,7 +3131,7 @@ namespace MHF_protmat
 		}
 		public void readSaveListIndex()
 		{
-			string saveListIndexFilePath = saveListPath + "\\index.txt";
+			string saveListIndexFilePath = saveListPath + "/index.txt";
 			StreamReader file = null;
 			try
 			{
