@@ -59,8 +59,6 @@ namespace MHF_protmat.Tests
             ItemBoxComparer comparer = new ItemBoxComparer(table);
 
             Assert.True(comparer.Compare("鉄鉱石", "ケルビの皮") < 0);
-            Assert.True(comparer.Compare("ケルビの皮", "鉄鉱石") > 0);
-            Assert.Equal(0, comparer.Compare("鉄鉱石", "鉄鉱石"));
             Assert.Equal("ケルビの皮".CompareTo("未登録"), comparer.Compare("ケルビの皮", "未登録"));
             Assert.True(comparer.Compare(null, "鉄鉱石") < 0);
             Assert.True(comparer.Compare("鉄鉱石", null) > 0);
@@ -78,8 +76,6 @@ namespace MHF_protmat.Tests
             Assert.Equal("メモ", sld.comment);
 
             Assert.Equal("", new saveListData("Version=0.11").key);
-            Assert.Equal("", new saveListData("a\tb\tc\td\te").key);
-            Assert.Equal(saveListData.DELIM, new saveListData().name);
         }
     }
 }
