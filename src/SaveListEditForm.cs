@@ -80,7 +80,6 @@ namespace MHF_protmat
             this.Controls.Add(this.panelDown);
             this.Name = "SaveListEditForm";
             this.ShowIcon = false;
-            this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "保存リストの整理";
             this.Load += new System.EventHandler(this.SaveListEditForm_Load);
