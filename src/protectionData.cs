@@ -264,6 +264,7 @@ namespace MHF_protmat
                         tmpArray[12 - csvFormatAdjust] = "";
                     }
                     tmpDerivationFrom = tmpDerivationFrom.TrimStart('←');
+                    derivationFrom = tmpDerivationFrom;
                     if (tmpDerivationFrom.IndexOf("LV") >= 0)
                     {
                         derivationFrom = tmpDerivationFrom.Substring(0,

@@ -24,6 +24,11 @@ namespace MHF_protmat.Tests
             Assert.Equal(7, pd.derivationLv);
             Assert.Equal("マカライト鉱石x2 鎧玉x1", pd.material[0]);
             Assert.Equal("上鎧玉x3", pd.material[6]);
+
+            protectionData noLevel = new protectionData("3,レザーヘルム改,,3,1000,35,2,火:3 水:-1 雷:1 氷:1 龍:-1,,派生,←ハイレザーヘルム 大地の結晶x2,,,,,,,");
+            Assert.Equal("ハイレザーヘルム", noLevel.derivation);
+            Assert.Equal(7, noLevel.derivationLv);
+            Assert.Equal("大地の結晶x2", noLevel.material[0]);
         }
 
         [Fact]
