@@ -1960,38 +1960,38 @@ namespace MHF_protmat
 							
 							if (optionType.Length != 0 && optionType == "性別" && nodeValue == "男")
 							{
-								defaultOption.sex = 1;
+								defaultOption.sex = defaultOptionData.SEX_MALE;
 							}
 							if (optionType.Length != 0 && optionType == "職業" && nodeValue == "ガンナー")
 							{
-								defaultOption.job = 2;
+								defaultOption.job = defaultOptionData.JOB_GUNNER;
 							}
 							if (optionType.Length != 0 && optionType == "部位")
 							{
 								if (nodeValue == "胴")
 								{
-									defaultOption.parts = 2;
+									defaultOption.parts = defaultOptionData.PARTS_BODY;
 								}
 								else if (nodeValue == "腕")
 								{
-									defaultOption.parts = 3;
+									defaultOption.parts = defaultOptionData.PARTS_ARM;
 								}
 								else if (nodeValue == "腰")
 								{
-									defaultOption.parts = 4;
+									defaultOption.parts = defaultOptionData.PARTS_WST;
 								}
 								else if (nodeValue == "脚")
 								{
-									defaultOption.parts = 5;
+									defaultOption.parts = defaultOptionData.PARTS_LEG;
 								}
 							}
 							if (optionType.Length != 0 && optionType == "派生元表示" && nodeValue == "まとめて表示")
 							{
-								defaultOption.derivation = 2;
+								defaultOption.derivation = defaultOptionData.DERIV_ALL;
 							}
 							if (optionType.Length != 0 && optionType == "合計のカッコ" && nodeValue == "OFF")
 							{
-								defaultOption.total = 2;
+								defaultOption.total = defaultOptionData.TOTAL_OFF;
 							}
 							if (optionType.Length != 0 && optionType == "ボックス順" && nodeValue == "ON")
 							{
@@ -2030,7 +2030,7 @@ namespace MHF_protmat
 			readConfig();
 
 			// オプション設定
-			if (defaultOption.sex == 1)
+			if (defaultOption.sex == defaultOptionData.SEX_MALE)
 			{
 				radioButtonMale.Checked = true;
 			}
@@ -2038,7 +2038,7 @@ namespace MHF_protmat
 			{
 				radioButtonFemale.Checked = true;
 			}
-			if (defaultOption.job == 2)
+			if (defaultOption.job == defaultOptionData.JOB_GUNNER)
 			{
 				radioButtonGunner.Checked = true;
 			}
@@ -2046,19 +2046,19 @@ namespace MHF_protmat
 			{
 				radioButtonBlade.Checked = true;
 			}
-			if (defaultOption.parts == 2)
+			if (defaultOption.parts == defaultOptionData.PARTS_BODY)
 			{
 				radioButtonPartsBody.Checked = true;
 			}
-			else if (defaultOption.parts == 3)
+			else if (defaultOption.parts == defaultOptionData.PARTS_ARM)
 			{
 				radioButtonPartsArm.Checked = true;
 			}
-			else if (defaultOption.parts == 4)
+			else if (defaultOption.parts == defaultOptionData.PARTS_WST)
 			{
 				radioButtonPartsWaist.Checked = true;
 			}
-			else if (defaultOption.parts == 5)
+			else if (defaultOption.parts == defaultOptionData.PARTS_LEG)
 			{
 				radioButtonPartsLeg.Checked = true;
 			}else{
@@ -2132,7 +2132,7 @@ namespace MHF_protmat
 			comboBoxStrengthenedLevel.Items.Add("Lv7");
 			comboBoxStrengthenedLevel.SelectedIndex = 6;
 
-			if (defaultOption.derivation == 2)
+			if (defaultOption.derivation == defaultOptionData.DERIV_ALL)
 			{
 				radioButtonDerivAll.Checked = true;
 			}
@@ -2215,14 +2215,14 @@ namespace MHF_protmat
 				// 性別
 				if (radioButtonMale.Checked && isDistinguishSex)
 				{
-					if(pd.sex == 2)
+					if(pd.sex == protectionData.SEX_FEMALE)
 					{
 						continue;
 					}
 				}
 				else if(radioButtonFemale.Checked && isDistinguishSex)
 				{
-					if( pd.sex == 1)
+					if( pd.sex == protectionData.SEX_MALE)
 					{
 						continue;
 					}
@@ -2231,12 +2231,12 @@ namespace MHF_protmat
 				// 職業
 				if (radioButtonBlade.Checked && isDistinguishJob)
 				{
-					if(pd.job == 2){
+					if(pd.job == protectionData.JOB_GUNNER){
 						continue;
 					}
 				}
 				else if(radioButtonGunner.Checked && isDistinguishJob){
-					if(pd.job == 1){
+					if(pd.job == protectionData.JOB_BLADE){
 						continue;
 					}
 				}
@@ -2735,7 +2735,7 @@ namespace MHF_protmat
 			}
 			int subTotalCost = 0;
 			// ソート表示リスト追加
-			for (int i = 0; i < 7; i++)
+			for (int i = 0; i < protectionData.MAX_LEVEL; i++)
 			{
 				if (startLevel <= i + 1 && i + 1 <= level)
 				{
@@ -2765,7 +2765,7 @@ namespace MHF_protmat
 			}
 
 			// 合計のカッコを表示しない場合
-			if (this.defaultOption.total == 2)
+			if (this.defaultOption.total == defaultOptionData.TOTAL_OFF)
 			{
 				brackets1 = "";
 				brackets2 = "";
@@ -2842,7 +2842,7 @@ namespace MHF_protmat
 			{
 				materialSortedList = this.dataGridViewMaterialSortedList;
 			}
-			for (int i = 0; i < 7; i++)
+			for (int i = 0; i < protectionData.MAX_LEVEL; i++)
 			{
 				// Lv選択
 				if (startLevel < i + 1 && i + 1 <= level)

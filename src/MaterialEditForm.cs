@@ -478,7 +478,7 @@ namespace MHF_protmat
                 try
                 {
                     String derivation = parent.saveListDataList[comboBoxSaveList.SelectedIndex].derivation;
-                    if (derivation == "1")
+                    if (derivation == saveListData.DERIV_ON)
                     {
                         this.dataGridViewMaterial.Columns["ColumnDerivation"].Visible = true;
                         isDerivation = true;
@@ -820,7 +820,7 @@ namespace MHF_protmat
                 }
             }
 
-            if ((this.comboBoxSaveList.Text.Length > 0) && (this.comboBoxSaveList.Text == "-----"))
+            if ((this.comboBoxSaveList.Text.Length > 0) && (this.comboBoxSaveList.Text == saveListData.DELIM))
             {
                 MessageBox.Show("「-----」を保存名に指定することはできません。", "警告", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
@@ -883,11 +883,11 @@ namespace MHF_protmat
 
                 if (isDerivation)
                 {
-                    sld.derivation = "1";
+                    sld.derivation = saveListData.DERIV_ON;
                 }
                 else
                 {
-                    sld.derivation = "0";
+                    sld.derivation = saveListData.DERIV_OFF;
                 }
             }
 
@@ -1018,7 +1018,7 @@ namespace MHF_protmat
                 }
             }
 
-            if ((this.comboBoxSaveList.Text.Length > 0) && (this.comboBoxSaveList.Text == "-----"))
+            if ((this.comboBoxSaveList.Text.Length > 0) && (this.comboBoxSaveList.Text == saveListData.DELIM))
             {
                 MessageBox.Show("「-----」を選択することはできません。", "警告", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return;
