@@ -1916,13 +1916,13 @@ namespace MHF_protmat
 					string[] splitLine = line.Split(',');
 					if ((splitLine != null)&&(splitLine.Length>=3))
 					{
-						string NAME      = splitLine[2];
-						string ItemType  = splitLine[1];
-						if ((NAME!=null)&&(NAME.Length>0))
+						string itemName = splitLine[2];
+						string itemType = splitLine[1];
+						if ((itemName!=null)&&(itemName.Length>0))
 						{
-							string[] value = { itembox.ToString(), ItemType };
-							if (!itemTable.ContainsKey(NAME)) {
-								itemTable.Add(NAME, value);
+							string[] value = { itembox.ToString(), itemType };
+							if (!itemTable.ContainsKey(itemName)) {
+								itemTable.Add(itemName, value);
 								itembox++;
 							}
 						}
@@ -2242,8 +2242,8 @@ namespace MHF_protmat
 				}
 
 				// レア度
-				RARE rareYesNo = (RARE)comboBoxRare.SelectedIndex;
-				switch(rareYesNo)
+				RARE rare = (RARE)comboBoxRare.SelectedIndex;
+				switch(rare)
 				{
 					case RARE.ONLY1:
 						if(pd.rare != 1){
@@ -2456,7 +2456,7 @@ namespace MHF_protmat
 				listBoxProtection.SelectedIndex = 0;
 			}
 		}
-		private void test01()
+		private void runDisplayTest()
 		{
 			isTestAvailable = true;
 			for (int i = listBoxProtection.SelectedIndex; i < keyList.Count - 1; i++)
@@ -2859,22 +2859,22 @@ namespace MHF_protmat
 
 				for (int i = 0; i < kvp.Value.Length; i++)
 				{
-					string setKessho = kvp.Value[i];
+					string materialNum = kvp.Value[i];
 					try
 					{
-						if (setKessho != null && setKessho.Length != 0)
+						if (materialNum != null && materialNum.Length != 0)
 						{
-							columnTotalCost += Convert.ToInt32(setKessho);
+							columnTotalCost += Convert.ToInt32(materialNum);
 						}
 					}
 					catch (Exception e)
 					{
 					}
-					if (setKessho != null && setKessho == "0")
+					if (materialNum != null && materialNum == "0")
 					{
-						setKessho = "-";
+						materialNum = "-";
 					}
-					this.dataGridViewMaterial[i + 1, listPosi].Value = setKessho;
+					this.dataGridViewMaterial[i + 1, listPosi].Value = materialNum;
 				}
 				if (columnTotalCost != 0)
 				{
@@ -2911,7 +2911,7 @@ namespace MHF_protmat
 					// レベル0（派生のみの使用）はすべてのレベルの合計値
 					if (level == 0)
 					{
-						string[] hash2 = materialList[materialName];
+						string[] levelNums = materialList[materialName];
 						int intTotal = 0;
 						try
 						{
@@ -2919,36 +2919,36 @@ namespace MHF_protmat
 							{
 								intTotal += Convert.ToInt32(materialNum);
 							}
-							if (hash2[level] != null && hash2[level].Length != 0)
+							if (levelNums[level] != null && levelNums[level].Length != 0)
 							{
-								intTotal += Convert.ToInt32(hash2[level]);
+								intTotal += Convert.ToInt32(levelNums[level]);
 							}
 						}
 						catch (Exception e)
 						{
 						}
-						hash2[level] = intTotal.ToString();
-						materialList[materialName] = hash2;
+						levelNums[level] = intTotal.ToString();
+						materialList[materialName] = levelNums;
 					}
 					else
 					{
-						string[] hash2 = materialList[materialName];
-						hash2[level] = materialNum;
-						materialList[materialName] = hash2;
+						string[] levelNums = materialList[materialName];
+						levelNums[level] = materialNum;
+						materialList[materialName] = levelNums;
 					}
 				}
 				else
 				{
-					string[] hash2 = new string[8];
-					hash2[level] = materialNum;
-					materialList.Add(materialName, hash2);
+					string[] levelNums = new string[8];
+					levelNums[level] = materialNum;
+					materialList.Add(materialName, levelNums);
 				}
 			}
 		}
 		private void setClipboardData(bool isClipBoardTotalOnly)
 		{
 			Encoding encodingWin = Encoding.GetEncoding("Shift_JIS");
-			int playerByteCodeCount = 0;
+			int byteCount = 0;
 			string kara = "                         ";
 			string kekka = "";
 			int startColumn = 0;
@@ -2971,13 +2971,13 @@ namespace MHF_protmat
 			{
 				for (int i = 0; i < this.dataGridViewMaterial.Rows.Count; i++)
 				{
-					playerByteCodeCount = 0;
+					byteCount = 0;
 					string setClipbord = (string)this.dataGridViewMaterial[0, i].Value;
 					if (setClipbord != null)
 					{
-						playerByteCodeCount = encodingWin.GetByteCount(setClipbord);
+						byteCount = encodingWin.GetByteCount(setClipbord);
 					}
-					if (playerByteCodeCount < 25)
+					if (byteCount < 25)
 					{
 						if (setClipbord != null &&
 							(
@@ -2990,13 +2990,13 @@ namespace MHF_protmat
 							{
 								continue;
 							}
-							kekka += kara.Substring(0, 25 - playerByteCodeCount);
+							kekka += kara.Substring(0, 25 - byteCount);
 							kekka += setClipbord;
 						}
 						else
 						{
 							kekka += setClipbord;
-							kekka += kara.Substring(0, 25 - playerByteCodeCount);
+							kekka += kara.Substring(0, 25 - byteCount);
 						}
 					}
 					else
@@ -3005,16 +3005,16 @@ namespace MHF_protmat
 					}
 					for (int j = startColumn; j < this.dataGridViewMaterial.ColumnCount; j++)
 					{
-						playerByteCodeCount = 0;
+						byteCount = 0;
 						setClipbord = (string)this.dataGridViewMaterial[j, i].Value;
 						if (setClipbord != null)
 						{
-							playerByteCodeCount = encodingWin.GetByteCount(setClipbord);
+							byteCount = encodingWin.GetByteCount(setClipbord);
 						}
-						if (playerByteCodeCount < 7)
+						if (byteCount < 7)
 						{
 							kekka += setClipbord;
-							kekka += kara.Substring(0, 7 - playerByteCodeCount);
+							kekka += kara.Substring(0, 7 - byteCount);
 						}
 						else
 						{
@@ -3111,18 +3111,18 @@ namespace MHF_protmat
 		public bool updateSaveListIndex(saveListData savelist)
 		{
 			// 保存リストインデックスに新規レコード登録かどうか
-			bool newRecord = false;
+			bool isRegistered = false;
 			bool retRes = true;
 			for (int i = 0; i < saveListDataList.Count; i++)
 			{
 				if (saveListDataList[i].key == savelist.key)
 				{
 					saveListDataList[i] = savelist;
-					newRecord = true;
+					isRegistered = true;
 					break;
 				}
 			}
-			if (!newRecord)
+			if (!isRegistered)
 			{
 				saveListDataList.Add(savelist);
 			}
@@ -3404,7 +3404,7 @@ namespace MHF_protmat
 		}
 		private void buttonTest_Click(object sender, System.EventArgs e)
 		{
-			test01();
+			runDisplayTest();
 		}
 		private void buttonTestStop_Click(object sender, System.EventArgs e)
 		{
@@ -3450,26 +3450,26 @@ namespace MHF_protmat
 		private void buttonEdit_Click(object sender, System.EventArgs e)
 		{
 			this.WindowState = FormWindowState.Minimized;
-			MaterialEditForm f2 = new MaterialEditForm();
-			f2.parent = this;
-			f2.isNew = true;
-			f2.ShowInTaskbar = false;
-			f2.ShowDialog(this);
+			MaterialEditForm materialEditForm = new MaterialEditForm();
+			materialEditForm.parent = this;
+			materialEditForm.isNew = true;
+			materialEditForm.ShowInTaskbar = false;
+			materialEditForm.ShowDialog(this);
 		}
 		private void ToolStripMenuItemFileOpen_Click(object sender, System.EventArgs e)
 		{
 			this.WindowState = FormWindowState.Minimized;
-			MaterialEditForm f2 = new MaterialEditForm();
-			f2.parent = this;
-			f2.isNew = false;
-			f2.ShowInTaskbar = false;
-			f2.ShowDialog(this);
+			MaterialEditForm materialEditForm = new MaterialEditForm();
+			materialEditForm.parent = this;
+			materialEditForm.isNew = false;
+			materialEditForm.ShowInTaskbar = false;
+			materialEditForm.ShowDialog(this);
 		}
 		private void ToolStripMenuItemFileSaveListEdit_Click(object sender, System.EventArgs e)
 		{
-			SaveListEditForm f2 = new SaveListEditForm();
-			f2.parent = this;
-			f2.ShowDialog(this);
+			SaveListEditForm saveListEditForm = new SaveListEditForm();
+			saveListEditForm.parent = this;
+			saveListEditForm.ShowDialog(this);
 		}
 
 		private void dataGridViewMaterial_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)

@@ -799,7 +799,7 @@ namespace MHF_protmat
         private void saveDataGridViewMaterial()
         {
             string key = getTimeKey();
-            bool isError = false;
+            bool isSuccess = false;
             bool mustOverWrite = false;
 
             if (this.comboBoxSaveList.Text.Length <= 0)
@@ -895,14 +895,14 @@ namespace MHF_protmat
             sld.name = comboBoxSaveList.Text;
             sld.comment = textBoxComment.Text;
 
-            isError = parent.updateSaveListIndex(sld);
-            if (!isError)
+            isSuccess = parent.updateSaveListIndex(sld);
+            if (!isSuccess)
             {
                 return;
             }
 
-            isError = parent.updateSaveListFile(sld, this.dataGridViewMaterial);
-            if (!isError)
+            isSuccess = parent.updateSaveListFile(sld, this.dataGridViewMaterial);
+            if (!isSuccess)
             {
                 return;
             }
