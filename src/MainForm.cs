@@ -2365,11 +2365,9 @@ namespace MHF_protmat
 					}
 				}
 				// スロット
-				int elementMax = 0;
 				SLOT slot = (SLOT)comboBoxSlot.SelectedIndex;
-				elementMax = pd.slotArraySize;
 				int maxSlot = 0;
-				if (elementMax > 0)
+				if (pd.slotArraySize > 0)
 				{
 					maxSlot = pd.slot[pd.slotArraySize - 1];
 				}
@@ -3112,7 +3110,6 @@ namespace MHF_protmat
 		{
 			// 保存リストインデックスに新規レコード登録かどうか
 			bool isRegistered = false;
-			bool retRes = true;
 			for (int i = 0; i < saveListDataList.Count; i++)
 			{
 				if (saveListDataList[i].key == savelist.key)
@@ -3126,8 +3123,7 @@ namespace MHF_protmat
 			{
 				saveListDataList.Add(savelist);
 			}
-			retRes = updateSaveListIndexFile();
-			return (retRes);
+			return updateSaveListIndexFile();
 		}
 		public void readSaveListIndex()
 		{

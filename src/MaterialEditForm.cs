@@ -607,7 +607,7 @@ namespace MHF_protmat
                         for (int i = 0; i < split.Length; i++)
                         {
                             dataGridViewMaterial[i, row].Value = split[i];
-                            String val = (String)split[i];
+                            String val = split[i];
                             if ((val.Trim() == "スロット") || (val.Trim() == "防御力"))
                             {
                                 dataGridViewMaterial[i, row].Style.Alignment = DataGridViewContentAlignment.TopRight;
