@@ -74,6 +74,11 @@ namespace MHF_protmat
             {
                 return valueX - valueY;
             }
+            //価格で比較できる方を先にする
+            if (compareX != compareY)
+            {
+                return compareX ? -1 : 1;
+            }
             return x.CompareTo(y);
         }
     }

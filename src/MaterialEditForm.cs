@@ -1041,6 +1041,7 @@ namespace MHF_protmat
             this.comboBoxTotal.SelectedIndex = 0;
             this.checkBoxAll.Checked = false;
             this.hideDataGridViewMaterial();
+            this.hideCompDataGridViewMaterial();
         }
 
 
@@ -1167,7 +1168,7 @@ namespace MHF_protmat
                     {
                         dataGridViewMaterial[e.ColumnIndex, e.RowIndex].Value = "(" + endStr + ")";
                     }
-                    else if(!isTotalBracket)
+                    else
                     {
                         dataGridViewMaterial[e.ColumnIndex, e.RowIndex].Value = curNum.ToString();
                     }

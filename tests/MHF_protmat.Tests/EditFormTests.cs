@@ -22,7 +22,8 @@ namespace MHF_protmat.Tests
             int ore = FirstColumn(edit).IndexOf("  鉄鉱石");
             EditCell(grid, 10, ore, "2");
             Assert.Equal(false, grid[11, ore].Value);
-            EditCell(grid, 10, ore, "3");
+            EditCell(grid, 9, ore, "(3)");
+            EditCell(grid, 10, ore, "(3)");
             Assert.Equal(true, grid[11, ore].Value);
             Assert.Equal("新規*", C<Label>(edit, "labelState").Text);
 
@@ -46,6 +47,10 @@ namespace MHF_protmat.Tests
             Assert.Equal("user/savelist/" + saved.key + "_リストA.txt", saved.path);
             Assert.Contains(saved.key + "\t" + saved.key + "\t0\tリストA\t" + saved.path + "\t", File.ReadAllLines("user/savelist/index.txt"));
             Assert.Contains("  鉄鉱石\t\t1\t\t2\t\t\t\t\t(3)\t3\tTrue", File.ReadAllLines(saved.path));
+
+            // 表示 of a list keeps its completed rows hidden
+            C<Button>(edit, "buttonDisplay").PerformClick();
+            Assert.All(materialRows, row => Assert.False(grid.Rows[row].Visible));
         }
 
         [Fact]

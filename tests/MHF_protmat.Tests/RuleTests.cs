@@ -64,7 +64,10 @@ namespace MHF_protmat.Tests
             ItemBoxComparer comparer = new ItemBoxComparer(table);
 
             Assert.True(comparer.Compare("鉄鉱石", "ケルビの皮") < 0);
-            Assert.Equal("ケルビの皮".CompareTo("未登録"), comparer.Compare("ケルビの皮", "未登録"));
+            // items of the box come before the others, which keep name order
+            Assert.True(comparer.Compare("ケルビの皮", "アオキノコ") < 0);
+            Assert.True(comparer.Compare("アオキノコ", "鉄鉱石") > 0);
+            Assert.Equal("アオキノコ".CompareTo("未登録"), comparer.Compare("アオキノコ", "未登録"));
             Assert.True(comparer.Compare(null, "鉄鉱石") < 0);
             Assert.True(comparer.Compare("鉄鉱石", null) > 0);
         }
